@@ -1,8 +1,11 @@
+using System;
+
 namespace DalnoTec.CnBetaReader.Entity
 {
     /// <summary>
     /// 数据基类
     /// </summary>
+    [Serializable()]
     public class BaseEnt
     {
         private int _insertId;//插入状态标识

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using DalnoTec.CnBetaReader.Entity;
 using Xunit;
 
@@ -56,6 +58,21 @@ namespace EntityTests
             feed.RemoveItem(new ArticleEntity { Title = "b" });
             feed.RemoveItem(new ArticleEntity { Title = "c" });
             Assert.Equal(new[] { second, first }, feed.Items);
+        }
+
+        [Fact]
+        public void FeedWithItsArticlesSurvivesBinarySerialization()
+        {
+            var feed = new ReaderEntity { Title = "f", InsertId = 1 };
+            feed.AddItem(new ArticleEntity { Title = "a", InsertId = 2 });
+            var formatter = new BinaryFormatter();
+            using var stream = new MemoryStream();
+            formatter.Serialize(stream, feed);
+            stream.Position = 0;
+
+            var copy = (ReaderEntity)formatter.Deserialize(stream);
+            Assert.Equal(("f", 1), (copy.Title, copy.InsertId));
+            Assert.Equal(("a", 2), (copy.Items[0].Title, copy.Items[0].InsertId));
         }
 
         [Fact]
